@@ -1,0 +1,11 @@
+using System.Xml.Serialization;
+using DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library;
+using DRADEVIO.OpenAPISDK.ReceiveMessage1_0Library;
+
+namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library
+{
+	/// <summary>
+	/// GetUserConfigurationイベントハンドラです。
+	/// </summary>
+	public delegate void GetUserConfigurationEventHandler(object sender, DevExtGetUserConfigurationEventArgs e);
+}

@@ -1,0 +1,11 @@
+using System.Xml.Serialization;
+using DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library;
+using DRADEVIO.OpenAPISDK.ReceiveMessage1_0Library;
+
+namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library
+{
+	/// <summary>
+	/// NotifyLogoutイベントハンドラです。
+	/// </summary>
+	public delegate void NotifyLogoutEventHandler(object sender, DevExtNotifyLogoutEventArgs e);
+}

@@ -1,0 +1,8 @@
+namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser3_7Library {
+    /// <summary>
+    /// 認証状態取得要求受信イベント
+    /// </summary>
+    /// <param name="sender">イベント送信元</param>
+    /// <param name="e">イベント引数</param>
+    public delegate void AuthenticationStatusEventHandler(object sender, DevExtAuthenticationStatusEventArgs e);
+}

@@ -1,0 +1,8 @@
+namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser3_7Library {
+    ///
+    /// 課金情報取り出し要求受信イベント
+    ///
+    /// <param name="sender">イベント送信元</param>
+    /// <param name="e">イベント引数</param>
+    public delegate void GetCounterTicketEventHandler(object sender, DevExtGetCounterTicketEventArgs e);
+}

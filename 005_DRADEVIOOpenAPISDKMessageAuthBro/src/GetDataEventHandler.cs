@@ -1,0 +1,9 @@
+namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser3_7Library
+{
+    ///<summary>
+    ///データ取得要求受信イベント
+    ///</summary>
+    ///<param name="sender">イベント送信元</param>
+    ///<param name="e">イベント引数</param>
+    public delegate void GetDataEventHandler(object sender, DevExtGetDataEventArgs e);
+}

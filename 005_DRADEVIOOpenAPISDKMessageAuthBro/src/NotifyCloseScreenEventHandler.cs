@@ -1,0 +1,8 @@
+namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser3_7Library {
+    /// <summary>
+    /// 画面クローズ要求受信イベント
+    /// </summary>
+    /// <param name="sender">イベント送信元</param>
+    /// <param name="e">イベント引数</param>
+    public delegate void NotifyCloseScreenEventHandler(object sender, DevExtNotifyCloseScreenEventArgs e);
+}

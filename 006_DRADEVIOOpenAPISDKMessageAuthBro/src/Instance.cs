@@ -1,0 +1,55 @@
+using System;
+using System.Reflection;
+
+namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser4_7Library
+{
+    public class Instance
+    {
+        public Instance()
+        {
+        }
+        public object Create(string name)
+        {
+            try
+            {
+                // Names without an assembly qualifier resolve only against this assembly and
+                // mscorlib; otherwise GetType returns null.
+                Type type = Type.GetType(name);
+
+                if (type == null)
+                {
+                    return null;
+                }
+                else
+                {
+                    // Null arguments select the public parameterless constructor, so types without
+                    // one throw and end up returning null.
+                    return type.InvokeMember(null, BindingFlags.CreateInstance, null, null, null);
+                }
+            }
+            catch
+            {
+                return null;
+            }
+}
+        public object[] Separate(object obj)
+        {
+            if (obj==null)
+            {
+                return null;
+            }
+                
+            if (obj.GetType().IsArray == false)
+            {
+                return null;
+            }
+            else
+            {
+            // The cast returns the same array instance, not a copy.
+            object[] objnew = (object[])obj;
+            return objnew;
+            }
+        }
+
+        }
+}
