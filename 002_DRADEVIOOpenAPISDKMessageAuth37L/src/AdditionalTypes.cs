@@ -1,7 +1,4 @@
-using DRADEVIO.OpenAPI.SDK.Library.Model;
 using DRADEVIO.OpenAPISDK.MessageAuth3_7Library.IF;
-using DRADEVIO.OpenAPISDK.MessageAuth3_7Library.Model;
-using DRADEVIO.OpenAPISDK.MessageAuth3_7Library.Util;
 using System;
 
 namespace DRADEVIO.OpenAPISDK.MessageAuth3_7Library

@@ -1,10 +1,5 @@
 using DRADEVIO.OpenAPISDK.MessageAuthBrowser1_1Library;
 using DRADEVIO.OpenAPISDK.MessageAuthBrowser1_1Library.IF;
-using DRADEVIO.OpenAPISDK.MessageAuthBrowser1_1Library.Response;
-using DRADEVIO.OpenAPISDK.MessageAuthBrowser1_1Library.Struct;
-using DRADEVIO.OpenAPISDK.SDKCommonLibrary.Device;
-using DRADEVIO.OpenAPISDK.SDKCommonLibrary.IF;
-using DRADEVIO.OpenAPISDK.SDKReceiveMessageLibrary.CallBack;
 
 namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser1_1Library
 {

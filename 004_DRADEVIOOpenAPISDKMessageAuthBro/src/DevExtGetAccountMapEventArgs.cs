@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library;
-using DRADEVIO.OpenAPISDK.ReceiveMessage1_0Library;
 
 namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library
 {
@@ -8,4 +7,11 @@ namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library
 	/// GetAccountMapイベントハンドラです。
 	/// </summary>
 	public delegate void GetAccountMapEventHandler(object sender, DevExtGetAccountMapEventArgs e);
+
+	/// <summary>
+	/// GetAccountMapイベントの引数です。
+	/// </summary>
+	public class DevExtGetAccountMapEventArgs : System.EventArgs
+	{
+	}
 }

@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library;
-using DRADEVIO.OpenAPISDK.ReceiveMessage1_0Library;
 
 namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library
 {
@@ -8,4 +7,11 @@ namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library
 	/// GetControlDataイベントハンドラです。
 	/// </summary>
 	public delegate void GetControlDataEventHandler(object sender, DevExtGetControlDataEventArgs e);
+
+	/// <summary>
+	/// GetControlDataイベントの引数です。
+	/// </summary>
+	public class DevExtGetControlDataEventArgs : System.EventArgs
+	{
+	}
 }

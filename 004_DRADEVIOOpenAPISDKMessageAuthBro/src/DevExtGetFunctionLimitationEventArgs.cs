@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library;
-using DRADEVIO.OpenAPISDK.ReceiveMessage1_0Library;
 
 namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library
 {
@@ -8,4 +7,11 @@ namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library
 	/// GetFunctionLimitationイベントハンドラです。
 	/// </summary>
 	public delegate void GetFunctionLimitationEventHandler(object sender, DevExtGetFunctionLimitationEventArgs e);
+
+	/// <summary>
+	/// GetFunctionLimitationイベントの引数です。
+	/// </summary>
+	public class DevExtGetFunctionLimitationEventArgs : System.EventArgs
+	{
+	}
 }

@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library;
-using DRADEVIO.OpenAPISDK.ReceiveMessage1_0Library;
 
 namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library
 {
@@ -8,4 +7,11 @@ namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library
 	/// GetScreenイベントハンドラです。
 	/// </summary>
 	public delegate void GetScreenEventHandler(object sender, DevExtGetScreenEventArgs e);
+
+	/// <summary>
+	/// GetScreenイベントの引数です。
+	/// </summary>
+	public class DevExtGetScreenEventArgs : System.EventArgs
+	{
+	}
 }

@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library;
-using DRADEVIO.OpenAPISDK.ReceiveMessage1_0Library;
 
 namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library
 {
@@ -8,4 +7,11 @@ namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library
 	/// GetUserConfigurationイベントハンドラです。
 	/// </summary>
 	public delegate void GetUserConfigurationEventHandler(object sender, DevExtGetUserConfigurationEventArgs e);
+
+	/// <summary>
+	/// GetUserConfigurationイベントの引数です。
+	/// </summary>
+	public class DevExtGetUserConfigurationEventArgs : System.EventArgs
+	{
+	}
 }

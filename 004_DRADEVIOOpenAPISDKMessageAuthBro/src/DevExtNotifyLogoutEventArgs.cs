@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library;
-using DRADEVIO.OpenAPISDK.ReceiveMessage1_0Library;
 
 namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library
 {
@@ -8,4 +7,11 @@ namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library
 	/// NotifyLogoutイベントハンドラです。
 	/// </summary>
 	public delegate void NotifyLogoutEventHandler(object sender, DevExtNotifyLogoutEventArgs e);
+
+	/// <summary>
+	/// NotifyLogoutイベントの引数です。
+	/// </summary>
+	public class DevExtNotifyLogoutEventArgs : System.EventArgs
+	{
+	}
 }

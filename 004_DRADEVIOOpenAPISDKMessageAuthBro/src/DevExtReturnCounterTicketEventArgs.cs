@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library;
-using DRADEVIO.OpenAPISDK.ReceiveMessage1_0Library;
 
 namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library
 {
@@ -8,4 +7,11 @@ namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser1_0Library
 	/// ReturnCounterTicketイベントハンドラです。
 	/// </summary>
 	public delegate void ReturnCounterTicketEventHandler(object sender, DevExtReturnCounterTicketEventArgs e);
+
+	/// <summary>
+	/// ReturnCounterTicketイベントの引数です。
+	/// </summary>
+	public class DevExtReturnCounterTicketEventArgs : System.EventArgs
+	{
+	}
 }

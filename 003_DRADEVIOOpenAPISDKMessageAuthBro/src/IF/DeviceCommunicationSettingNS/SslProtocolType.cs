@@ -1,6 +1,3 @@
-using DRADEVIO.OpenAPISDK.MessageAuthBrowser1_1Library.StaticClass;
-using DRADEVIO.OpenAPISDK.SDKCommonLibrary.Communication;
-using DRADEVIO.OpenAPISDK.SDKCommonLibrary.Device;
 using System;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
