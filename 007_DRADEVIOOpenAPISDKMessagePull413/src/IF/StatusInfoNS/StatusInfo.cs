@@ -6,6 +6,21 @@ namespace DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.StatusInfoNS
     ///</summary>
     public class StatusInfo : CommonLibrary.IF.DataModelsBase
     {
+        /// <summary>
+        /// デバイスが応答した
+        /// </summary>
+        public const string STATUS_OK = "1";
+
+        /// <summary>
+        /// SendSetting.Timeout までにデバイスが応答しなかった
+        /// </summary>
+        public const string STATUS_TIMEOUT = "2";
+
+        /// <summary>
+        /// 通信に失敗した、またはデバイスがエラーを応答した
+        /// </summary>
+        public const string STATUS_ERROR = "3";
+
         private string m_TotalStatus;
 
         /// <summary>

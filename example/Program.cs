@@ -1,0 +1,45 @@
+using System;
+using System.IO;
+using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
+using DRADEVIO.OpenAPISDK.MessagePull4_13Library;
+using DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.Common.FunctionVersionNS;
+using DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.CommonLibrarySettingNS;
+using DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.DeviceCommunicationSettingNS;
+using DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.DeviceInfoNS;
+using DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.StatusInfoNS;
+using DRADEVIO.OpenAPISDK.Stubs;
+
+// The example talks to the device stand-in (stubs/), not to a real printer.
+using (DeviceStandIn device = new DeviceStandIn())
+using (MainControlManager manager = new MainControlManager("127.0.0.1"))
+{
+    CommonLibrarySetting common = new CommonLibrarySetting();
+    common.LogInfo = new LogInfo();
+    common.LogInfo.OutputType = OutputType.Trace;
+    common.LogInfo.OutputFolder = Path.Combine(Path.GetTempPath(), "sdk-example-log");
+    manager.InitCommonLibrarySetting(common);
+
+    DeviceCommunicationSetting setting = new DeviceCommunicationSetting();
+    setting.FunctionVersionSetting = new FunctionVersionSetting();
+    setting.FunctionVersionSetting.FunctionVersion = new FunctionVersion();
+    setting.FunctionVersionSetting.FunctionVersion.ApplicationType = "Pull";
+    setting.FunctionVersionSetting.FunctionVersion.Major = "4";
+    setting.FunctionVersionSetting.FunctionVersion.Minor = "13";
+    setting.FunctionVersionSetting.FunctionVersion.Special = "0";
+    setting.SendSetting = new SendSetting();
+    setting.SendSetting.Port = device.OpenAPIPort;
+    setting.SendSetting.Timeout = 5000;
+    manager.InitDeviceCommunicationSetting(setting);
+
+    StatusInfo status = manager.GetDeviceInfo();
+    Console.WriteLine("GetDeviceInfo TotalStatus: " + status.TotalStatus);
+    DeviceInfo info = manager.DeviceInfo;
+    if (null != info)
+    {
+        Console.WriteLine("DeviceInformation:    " + info.DeviceInformation);
+        Console.WriteLine("OpenAPIInformation:   " + info.OpenAPIInformation);
+        Console.WriteLine("AuthenticationDevice: " + info.AuthenticationDeviceList.AuthenticationDevice);
+        Console.WriteLine("JobLog LogVersion:    " + info.JobLogInformation.LogVersion.Major + "." + info.JobLogInformation.LogVersion.Minor);
+    }
+    Console.WriteLine("Log folder: " + common.LogInfo.OutputFolder);
+}
