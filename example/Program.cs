@@ -3,9 +3,12 @@ using System.IO;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
 using DRADEVIO.OpenAPISDK.MessagePull4_13Library;
 using DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.Common.FunctionVersionNS;
+using DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.Common.ResultNS;
 using DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.CommonLibrarySettingNS;
 using DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.DeviceCommunicationSettingNS;
 using DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.DeviceInfoNS;
+using DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.DevReqExtAuthenticateNS;
+using DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.DevResExtAuthenticateNS;
 using DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.StatusInfoNS;
 using DRADEVIO.OpenAPISDK.Stubs;
 
@@ -29,6 +32,8 @@ using (MainControlManager manager = new MainControlManager("127.0.0.1"))
     setting.SendSetting = new SendSetting();
     setting.SendSetting.Port = device.OpenAPIPort;
     setting.SendSetting.Timeout = 5000;
+    setting.ReceiveSetting = new ReceiveSetting();
+    setting.ReceiveSetting.Port = DeviceStandIn.FreePort();
     manager.InitDeviceCommunicationSetting(setting);
 
     StatusInfo status = manager.GetDeviceInfo();
@@ -41,5 +46,17 @@ using (MainControlManager manager = new MainControlManager("127.0.0.1"))
         Console.WriteLine("AuthenticationDevice: " + info.AuthenticationDeviceList.AuthenticationDevice);
         Console.WriteLine("JobLog LogVersion:    " + info.JobLogInformation.LogVersion.Major + "." + info.JobLogInformation.LogVersion.Minor);
     }
+
+    // The device asks the application to authenticate a user; the handler answers.
+    manager.EventAuthenticate += (sender, e) =>
+    {
+        e.Response = new DevResExtAuthenticate();
+        e.Response.Result = new Result();
+        e.Response.Result.ResultInfo = "1";
+    };
+    manager.StartReceiveEventControl();
+    var reply = DeviceStandIn.SendDevExt("DevExtAuthenticate", new DevReqExtAuthenticate(), "127.0.0.1", setting.ReceiveSetting.Port, false);
+    Console.WriteLine("DevExtAuthenticate reply: HTTP " + reply.Status);
+    Console.WriteLine(reply.Body);
     Console.WriteLine("Log folder: " + common.LogInfo.OutputFolder);
 }

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Text;
 using System.Xml.Serialization;
 
 namespace DRADEVIO.OpenAPISDK.CommonLibrary.IF
@@ -11,14 +12,17 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.IF
         /// <summary>
         /// 文字列化
         /// </summary>
-        /// <returns>データモデルを XML でシリアライズした文字列</returns>
+        /// <returns>データモデルを XML (UTF-8 と宣言) でシリアライズした文字列</returns>
         public string XmlSerialize()
         {
             XmlSerializer serializer = new XmlSerializer(GetType());
-            using (StringWriter writer = new StringWriter())
+            using (MemoryStream stream = new MemoryStream())
             {
-                serializer.Serialize(writer, this);
-                return writer.ToString();
+                using (StreamWriter writer = new StreamWriter(stream, new UTF8Encoding(false)))
+                {
+                    serializer.Serialize(writer, this);
+                }
+                return Encoding.UTF8.GetString(stream.ToArray());
             }
         }
 
