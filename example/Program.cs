@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Text;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
 using DRADEVIO.OpenAPISDK.MessagePull4_13Library;
 using DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.Common.FunctionVersionNS;
@@ -9,6 +11,8 @@ using DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.DeviceCommunicationSettingNS
 using DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.DeviceInfoNS;
 using DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.DevReqExtAuthenticateNS;
 using DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.DevResExtAuthenticateNS;
+using DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.DevResExtStartJobNS;
+using DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.ResultStatusNS;
 using DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.StatusInfoNS;
 using DRADEVIO.OpenAPISDK.Stubs;
 
@@ -58,5 +62,15 @@ using (MainControlManager manager = new MainControlManager("127.0.0.1"))
     var reply = DeviceStandIn.SendDevExt("DevExtAuthenticate", new DevReqExtAuthenticate(), "127.0.0.1", setting.ReceiveSetting.Port, false);
     Console.WriteLine("DevExtAuthenticate reply: HTTP " + reply.Status);
     Console.WriteLine(reply.Body);
+
+    // One small PCL job to the device's raw port.
+    int rawPort = device.StartRawPort(IPAddress.Loopback);
+    manager.SendToRawDelayTime = 500;
+    MemoryStream pjl = new MemoryStream(Encoding.ASCII.GetBytes("\u001b%-12345X@PJL SET COPIES = 1\r\n"));
+    MemoryStream file = new MemoryStream(Encoding.ASCII.GetBytes("\u001bEHello from the example\u000c"));
+    ResultStatus result = manager.SendToRaw("example", PrintFileTypes.PCL, file, pjl, "000001", rawPort, new int[] { 1 });
+    Console.WriteLine("SendToRaw sent " + result.SendSize + " bytes; the device replied: " + result.ReceiveData);
+    Console.WriteLine("The device received:");
+    Console.WriteLine(Encoding.ASCII.GetString(device.NextRawJob()).Replace("\u001b", "<ESC>"));
     Console.WriteLine("Log folder: " + common.LogInfo.OutputFolder);
 }

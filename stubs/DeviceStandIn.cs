@@ -1,8 +1,10 @@
 // The device stand-in: a plain stand-in for the multifunction printer (the device), which
 // is not rebuilt. It answers the application's OpenAPI requests on a loopback HTTP port,
 // each answer built from what the request carries, and sends the device's own requests
-// (DevExt...) to the library's listener. It is no part of the library.
+// (DevExt...) to the library's listener, and takes raw print jobs on a TCP port, keeping
+// the bytes of each job and replying with text computed from them. It is no part of the library.
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Net;
 using System.Net.Http;
@@ -30,6 +32,8 @@ namespace DRADEVIO.OpenAPISDK.Stubs
         private readonly HttpListener m_Listener = new HttpListener();
         private readonly int m_OpenAPIPort;
         private int m_ResponseDelay;
+        private readonly BlockingCollection<byte[]> m_RawJobs = new BlockingCollection<byte[]>();
+        private TcpListener m_RawListener;
 
         /// <summary>
         /// Starts answering the application's requests on a free loopback port.
@@ -187,6 +191,55 @@ namespace DRADEVIO.OpenAPISDK.Stubs
         }
 
         /// <summary>
+        /// Starts taking raw print jobs on a free port of the given loopback address.
+        /// Each job is read to its end, kept, and answered with "RECEIVED n BYTES".
+        /// </summary>
+        /// <returns>The raw port.</returns>
+        public int StartRawPort(IPAddress address)
+        {
+            m_RawListener = new TcpListener(address, 0);
+            m_RawListener.Start();
+            Task.Run(() => RawLoop(m_RawListener));
+            return ((IPEndPoint)m_RawListener.LocalEndpoint).Port;
+        }
+
+        /// <summary>
+        /// The next raw print job received (waits up to 10 seconds), or null.
+        /// </summary>
+        public byte[] NextRawJob()
+        {
+            byte[] job;
+            return m_RawJobs.TryTake(out job, 10000) ? job : null;
+        }
+
+        private async Task RawLoop(TcpListener listener)
+        {
+            while (true)
+            {
+                TcpClient client;
+                try
+                {
+                    client = await listener.AcceptTcpClientAsync();
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                _ = Task.Run(() =>
+                {
+                    using (client)
+                    {
+                        MemoryStream job = new MemoryStream();
+                        client.GetStream().CopyTo(job);
+                        m_RawJobs.Add(job.ToArray());
+                        byte[] reply = Encoding.ASCII.GetBytes("RECEIVED " + job.Length + " BYTES");
+                        client.GetStream().Write(reply, 0, reply.Length);
+                    }
+                });
+            }
+        }
+
+        /// <summary>
         /// POSTs one of the device's requests or reports (interfaceName "DevExt...") to the library's
         /// listener, over HTTPS without checking the certificate when https is set.
         /// </summary>
@@ -209,6 +262,10 @@ namespace DRADEVIO.OpenAPISDK.Stubs
         public void Dispose()
         {
             m_Listener.Close();
+            if (null != m_RawListener)
+            {
+                m_RawListener.Stop();
+            }
         }
     }
 }
