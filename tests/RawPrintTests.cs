@@ -63,7 +63,7 @@ namespace DRADEVIO.OpenAPISDK.Tests
             {
                 int port = device.StartRawPort(IPAddress.Loopback);
                 MainControlManager manager = new MainControlManager("127.0.0.1");
-                manager.SendToRawDelayTime = 500;
+                manager.SendToRawDelayTime = 2000;
 
                 ResultStatus result = manager.SendToRaw("job", PrintFileTypes.PDF, PrintDataTests.Ascii(BODY), PrintDataTests.PJL, "12", port, new[] { 7, 9 });
 
