@@ -39,7 +39,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Logging
         /// <param name="assemblyName">ログ出力元のアセンブリ名(ファイル名に使用)</param>
         /// <param name="ipAddress">相手先装置の IP アドレス(ファイル名に使用)</param>
         /// <param name="outputType">出力するログのレベル</param>
-        /// <param name="outputFolder">ログファイルの出力フォルダ</param>
+        /// <param name="outputFolder">ログファイルの出力フォルダ(なければ作成する)</param>
         /// <param name="maxSize">ログファイルの最大サイズ(バイト)。超える場合はファイルを作り直す。0 以下は無制限。</param>
         public MFPLogInfo(object parent, string assemblyName, string ipAddress, OutputType outputType, string outputFolder, long maxSize)
         {
@@ -49,6 +49,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Logging
             {
                 fileName = fileName.Replace(c, '_');
             }
+            Directory.CreateDirectory(outputFolder);
             m_FilePath = Path.Combine(outputFolder, fileName.Replace(':', '_'));
             m_OutputType = outputType;
             m_MaxSize = maxSize;

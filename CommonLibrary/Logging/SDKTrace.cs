@@ -47,7 +47,6 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Logging
 
             lock (s_Lock)
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(logInfo.FilePath)));
                 FileMode mode = FileMode.Append;
                 if (0 < logInfo.MaxSize && File.Exists(logInfo.FilePath)
                     && new FileInfo(logInfo.FilePath).Length + bytes.Length > logInfo.MaxSize)
