@@ -69,6 +69,11 @@ namespace DRADEVIO.OpenAPISDK.Tests
             PrintData data = manager.GetPrintDataStream("job", PrintFileTypes.PS, file, PJL, "12", new[] { 7, 9 });
 
             Assert.Matches("^" + HeaderPattern("@PJL ENTER LANGUAGE = PS\r\n") + Regex.Escape("%!PS body") + "$", Read(data.PrintStream));
+
+            // A short PJL line puts the ENTER line's '@' among the 8 bytes read after the first '@'.
+            PrintData shortLine = manager.GetPrintDataStream("job", PrintFileTypes.PCL, Ascii(UEL + "@PJL \r\n@PJL ENTER LANGUAGE = PCL\r\n<PCL-BODY>"), PJL, "12", new[] { 7, 9 });
+
+            Assert.Matches("^" + HeaderPattern("@PJL ENTER LANGUAGE = PCL\r\n") + Regex.Escape("<PCL-BODY>") + "$", Read(shortLine.PrintStream));
         }
 
         [Fact]

@@ -328,11 +328,11 @@ namespace DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.DevResExtStartJobNS
             while (fileStream.Read(checkByte, 0, 1) > 0)
             {
                 // A match at '@' reads the next PJL_ENTE.Length bytes in one go. On a mismatch,
-                // scanning resumes after those bytes, not right after the '@', so an '@' inside
-                // the skipped bytes is not examined.
+                // scanning resumes right after the '@', so an '@' inside those bytes is examined too.
                 if (checkByte[0].Equals(PJL_AT_MARK))
                 {
                     byte[] enteByte = new byte[PJL_ENTE.Length];
+                    long nextPosition = fileStream.Position;
                     if (fileStream.Read(enteByte, 0, enteByte.Length) > 0)
                     {
                         if (BytesEquals(enteByte, PJL_ENTE))
@@ -342,6 +342,7 @@ namespace DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.DevResExtStartJobNS
                             return fileStream.Position;
                         }
                     }
+                    fileStream.Position = nextPosition;
                 }
             }
 
