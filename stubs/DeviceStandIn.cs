@@ -12,7 +12,6 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
-using System.Xml.Serialization;
 using DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.AppReqExtChangeScreenNS;
 using DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.AppReqExtConfirmNS;
 using DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.AppReqExtGetDeviceInfoNS;
@@ -157,9 +156,9 @@ namespace DRADEVIO.OpenAPISDK.Stubs
             }
         }
 
-        private static T Parse<T>(string xml)
+        private static T Parse<T>(string xml) where T : CommonLibrary.IF.DataModelsBase, new()
         {
-            return (T)new XmlSerializer(typeof(T)).Deserialize(new StringReader(xml));
+            return (T)new T().XmlDeserialize(xml);
         }
 
         /// <summary>
