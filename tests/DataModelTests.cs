@@ -66,6 +66,8 @@ namespace DRADEVIO.OpenAPISDK.Tests
             Assert.Equal(array, part6.Separate(array));
             Assert.Null(part5.Separate(5));
             Assert.Null(part6.Separate(5));
+            Assert.Equal(new object[] { 1, 2 }, part5.Separate(new[] { 1, 2 }));
+            Assert.Equal(new object[] { 1, 2 }, part6.Separate(new[] { 1, 2 }));
         }
     }
 }

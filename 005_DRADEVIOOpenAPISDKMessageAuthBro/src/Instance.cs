@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 
 namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser3_7Library
@@ -56,7 +57,7 @@ namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser3_7Library
             {
                 return null;
             }
-            return (object[])obj;
+            return obj as object[] ?? ((Array)obj).Cast<object>().ToArray();
         }
     }
 }

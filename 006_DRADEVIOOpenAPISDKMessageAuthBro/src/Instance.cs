@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 
 namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser4_7Library
@@ -45,8 +46,8 @@ namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser4_7Library
             }
             else
             {
-            // The cast returns the same array instance, not a copy.
-            object[] objnew = (object[])obj;
+            // An array of references is returned as the same instance; an array of values is copied.
+            object[] objnew = obj as object[] ?? ((Array)obj).Cast<object>().ToArray();
             return objnew;
             }
         }
