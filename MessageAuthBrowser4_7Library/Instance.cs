@@ -47,8 +47,7 @@ namespace DRADEVIO.OpenAPISDK.MessageAuthBrowser4_7Library
             else
             {
             // An array of references is returned as the same instance; an array of values is copied.
-            object[] objnew = obj as object[] ?? ((Array)obj).Cast<object>().ToArray();
-            return objnew;
+            return obj as object[] ?? ((Array)obj).Cast<object>().ToArray();
             }
         }
 

@@ -546,7 +546,7 @@ namespace DRADEVIO.OpenAPISDK.MessagePull4_13Library
                 // DeviceInfo is replaced only when TotalStatus is "1". On any other status, or a
                 // timeout reported in statusInfo, the previously cached DeviceInfo stays as it
                 // was, or stays null if it never succeeded.
-                if ("1".Equals(statusInfo.TotalStatus))
+                if (StatusInfo.STATUS_OK.Equals(statusInfo.TotalStatus))
                 {
                     SDKTrace.Trace(outputData.XmlSerialize(), m_MFPLogInfo);
 
@@ -692,7 +692,7 @@ namespace DRADEVIO.OpenAPISDK.MessagePull4_13Library
                 // 要求送信処理
                 StatusInfo statusInfo = m_AppReqManager.AppReqExtConfirm(inputData, ref outputData);
                 SDKTrace.Trace(statusInfo.XmlSerialize(), m_MFPLogInfo);
-                if ("1".Equals(statusInfo.TotalStatus))
+                if (StatusInfo.STATUS_OK.Equals(statusInfo.TotalStatus))
                 {
                     SDKTrace.Trace(outputData.XmlSerialize(), m_MFPLogInfo);
                 }
@@ -749,7 +749,7 @@ namespace DRADEVIO.OpenAPISDK.MessagePull4_13Library
                 // 要求送信処理
                 StatusInfo statusInfo = m_AppReqManager.AppReqExtGetDeviceInfo(inputData, ref outputData);
                 SDKTrace.Trace(statusInfo.XmlSerialize(), m_MFPLogInfo);
-                if ("1".Equals(statusInfo.TotalStatus))
+                if (StatusInfo.STATUS_OK.Equals(statusInfo.TotalStatus))
                 {
                     SDKTrace.Trace(outputData.XmlSerialize(), m_MFPLogInfo);
                 }
@@ -806,7 +806,7 @@ namespace DRADEVIO.OpenAPISDK.MessagePull4_13Library
                 // 要求送信処理
                 StatusInfo statusInfo = m_AppReqManager.AppReqExtChangeScreen(inputData, ref outputData);
                 SDKTrace.Trace(statusInfo.XmlSerialize(), m_MFPLogInfo);
-                if ("1".Equals(statusInfo.TotalStatus))
+                if (StatusInfo.STATUS_OK.Equals(statusInfo.TotalStatus))
                 {
                     SDKTrace.Trace(outputData.XmlSerialize(), m_MFPLogInfo);
                 }

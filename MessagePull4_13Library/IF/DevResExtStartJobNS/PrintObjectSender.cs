@@ -130,13 +130,13 @@ namespace DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.DevResExtStartJobNS
         /// <returns></returns>
          public PJLData Clone()
         {
-             PJLData PJLData = new PJLData();
+             PJLData pjlData = new PJLData();
             if(this.m_DriverJobID != null)
             {
                 // As with PrintData, the clone does not carry the PJL stream.
-                PJLData.DriverJobID = (string)this.m_DriverJobID.Clone();
+                pjlData.DriverJobID = (string)this.m_DriverJobID.Clone();
             }
-            return PJLData;
+            return pjlData;
         }
 
         public bool Equals(PJLData obj)
@@ -543,7 +543,7 @@ namespace DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.DevResExtStartJobNS
                 PrintData printData = new PrintData();
                 printData.PrintStream = new System.IO.MemoryStream();
                 //PJLデータを作成する
-                PJLData PJLData = CreatePJLStream(fileName, fileType, PJL, AppNode, anyParameterList);
+                PJLData pjlData = CreatePJLStream(fileName, fileType, PJL, AppNode, anyParameterList);
 
                 //ヘッダ部の作成
                 fileStream.Position = 0;
@@ -555,7 +555,7 @@ namespace DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.DevResExtStartJobNS
                 // The header is read from the position CreatePJLStream left. When the PJL input
                 // held data, that position is 0. When it was empty, the header stream is empty and
                 // the output begins directly with the print body.
-                while ((read = PJLData.PJLStream.Read(buffer, 0, 1024)) > 0)
+                while ((read = pjlData.PJLStream.Read(buffer, 0, 1024)) > 0)
                 {
                     printData.PrintStream.Write(buffer, 0, read);
                 }
@@ -582,7 +582,7 @@ namespace DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.DevResExtStartJobNS
                 // first.
                 printData.PrintStream.Position = 0;
                 //ドライバジョブIDの設定
-                printData.DriverJobID = PJLData.DriverJobID;
+                printData.DriverJobID = pjlData.DriverJobID;
                 return printData;
             }
             catch (System.Exception ex)
@@ -654,7 +654,7 @@ namespace DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.DevResExtStartJobNS
 
             try
             {
-                PJLData PJLData = new PJLData();
+                PJLData pjlData = new PJLData();
                 System.IO.MemoryStream pjlStream = new System.IO.MemoryStream();
 
                 //既存PJLの書き込み
@@ -699,11 +699,11 @@ namespace DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.DevResExtStartJobNS
                     }
 
                     //ドライバジョブIDの付与
-                    PJLData.DriverJobID  = CreateDriverJobID(AppNode);
+                    pjlData.DriverJobID  = CreateDriverJobID(AppNode);
                     // The ID is generated here on every call, so each header gets a fresh
                     // timestamped value. GetPrintData copies this same value onto PrintData so it
                     // matches the header.
-                    addPJLString = addPJLString + PJL_DRIVERJOBID + " = \"" + PJLData.DriverJobID  + "\"\r\n";
+                    addPJLString = addPJLString + PJL_DRIVERJOBID + " = \"" + pjlData.DriverJobID  + "\"\r\n";
                     
                     //ジョブ名の付与
                     addPJLString = addPJLString + PJL_JOBNAME + " = \"" + fileName + "\"\r\n";
@@ -720,8 +720,8 @@ namespace DRADEVIO.OpenAPISDK.MessagePull4_13Library.IF.DevResExtStartJobNS
                     pjlStream.Write(addBuffer, 0, addBuffer.Length);
                     pjlStream.Position = 0;
                 }
-                PJLData.PJLStream = pjlStream;
-                return PJLData;
+                pjlData.PJLStream = pjlStream;
+                return pjlData;
             }
             catch (System.Exception ex)
             {
